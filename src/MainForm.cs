@@ -121,9 +121,9 @@ namespace PLC.MainForm
                 {
                     MyDownStreamWait = value;
                     if (DownStreamWait)
-                        _linkWaitManager?.UpStreamWaitStart();
+                        _linkWaitManager?.DownStreamWaitStart();
                     else
-                        _linkWaitManager?.UpStreamWaitEnd();
+                        _linkWaitManager?.DownStreamWaitEnd();
                 }
             }
         }

@@ -5,19 +5,16 @@ using System.Windows.Forms;
 using System.Diagnostics;
 
 
-using PLC.Dispensing.Main.LogControler;
 using PLC.Dispensing.Main.Camera;
 using PLC.Data;
 using PLC.Control;
 using PLC.Control.Main;
 using Garretor.User;
-using Garretor.User.WinForm.Forms;
 using Garretor.User.Entities.User;
 using Garretor.Product;
 using Garretor.Product.Entities;
 using Garretor.Product.UI.UserControls;
 using Garretor.Dispenser;
-using Garretor.Dispenser.UI.Forms;
 using Garretor.Dispenser.UI.UserControls.Reports;
 using Garretor.Dispenser.UI.UserControls.Alarms;
 using Garretor.Dispenser.UI.UserControls.ProcessDatas;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using PLC.Control.Control;
 using PLC.Control.Main;
-using PLC.Data.PLC;
+using static PLC.Data.PLC;
 
 #endregion
 
