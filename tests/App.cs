@@ -86,8 +86,8 @@ namespace Tests
         public static T Field<T>(object owner, string name)
             => (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
 
-        /// <summary>Clicks the button with that text inside parent.</summary>
-        public static void Click(Control parent, string text) => Ui(() => Buttons(parent).First(b => b.Text == text).PerformClick());
+        /// <summary>Clicks the shown button with that text inside parent.</summary>
+        public static void Click(Control parent, string text) => Ui(() => Buttons(parent).First(b => b.Text == text && b.Visible).PerformClick());
 
         private static IEnumerable<Button> Buttons(Control parent)
             => parent.Controls.OfType<Button>().Concat(parent.Controls.Cast<Control>().SelectMany(Buttons));
