@@ -55,18 +55,20 @@ namespace Garretor.Dispenser.UI.UserControls.Alarms
         public UcAlarmHistory() : base(() => Alarms.Rows) { }
     }
 
-    /// <summary>The alarm definitions, editable; Save writes them through the manager.</summary>
+    /// <summary>The alarm definitions, editable and reloaded after each save; Save writes them through the manager.</summary>
     public class UcAlarmEdit : UcRowGrid
     {
         public UcAlarmEdit() : base(null)
         {
-            var alarms = new BindingList<AlarmEntity>(Alarms.GetAllAlarms().Result);
             Grid.ReadOnly = false;
             Grid.AllowUserToAddRows = Grid.AllowUserToDeleteRows = true;
-            Grid.DataSource = alarms;
             var save = new Button { Text = "保存", Dock = DockStyle.Bottom, ForeColor = Color.White };
-            save.Click += (s, e) => Alarms.SaveAlarms(alarms.ToList());
+            save.Click += (s, e) => Alarms.SaveAlarms(((BindingList<AlarmEntity>)Grid.DataSource).ToList());
             Controls.Add(save);
+            EventHandler reload = (s, e) => Grid.DataSource = new BindingList<AlarmEntity>(Alarms.GetAllAlarms().Result);
+            reload(this, EventArgs.Empty);
+            Alarms.AlarmsUpdated += reload;
+            Disposed += (s, e) => Alarms.AlarmsUpdated -= reload;
         }
     }
 

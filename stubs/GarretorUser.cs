@@ -129,7 +129,8 @@ namespace Garretor.User.UI.Forms.Lock
         {
             ControlBox = false;
             FormBorderStyle = FormBorderStyle.None;
-            WindowState = FormWindowState.Maximized;
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.Bounds;
         }
     }
 }
