@@ -29,6 +29,7 @@ namespace Tests
             Sys->RunTime = 90000000;
             Runing = true;
             Until(() => Label("ScanTimeStr") == "周期:01.234ms" && Label("RunTimeStr") == "运行时间:00.00:01:30", "cycle and run time");
+            Assert.StartsWith(DateTime.Now.ToString("yyyy/MM/dd"), Label("TimeStr"));
             Label lamp = Field<Label>(Window, "RunStr");
             Until(() => lamp.BackColor == Color.Lime, "lime");
             Until(() => lamp.BackColor == Color.Olive, "olive");
