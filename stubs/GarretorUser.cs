@@ -33,9 +33,6 @@ namespace Garretor.User
 {
     public interface IUserManager
     {
-        UserInfo CurrentUserInfo { get; }
-
-        void UserLogout(LogoutStatusType status, UserInfo user);
     }
 
     public class GlobalUserManager : IUserManager
