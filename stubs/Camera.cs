@@ -25,7 +25,7 @@ namespace PLC.Dispensing.Main.Camera
     public class Camera : UserControl
     {
         private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(VisionScheme));
-        private readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        private readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
         private readonly BindingSource operates = new BindingSource();
 
         public static Camera Cam { get; } = new Camera();
@@ -36,7 +36,10 @@ namespace PLC.Dispensing.Main.Camera
         {
             operates.DataSource = cloneobject.visionOperates;
             grid.DataSource = operates;
+            var add = new Button { Text = "新增", Dock = DockStyle.Bottom };
+            add.Click += (s, e) => operates.AddNew();
             Controls.Add(grid);
+            Controls.Add(add);
         }
 
         public void CloneScheme(string name, bool showMessage)

@@ -61,10 +61,13 @@ namespace Garretor.Dispenser.UI.UserControls.Alarms
         public UcAlarmEdit() : base(null)
         {
             Grid.ReadOnly = false;
-            Grid.AllowUserToAddRows = Grid.AllowUserToDeleteRows = true;
+            Grid.AllowUserToDeleteRows = true;
+            var add = new Button { Text = "新增", Dock = DockStyle.Bottom, ForeColor = Color.White };
+            add.Click += (s, e) => ((BindingList<AlarmEntity>)Grid.DataSource).AddNew();
             var save = new Button { Text = "保存", Dock = DockStyle.Bottom, ForeColor = Color.White };
             save.Click += (s, e) => Alarms.SaveAlarms(((BindingList<AlarmEntity>)Grid.DataSource).ToList());
             Controls.Add(save);
+            Controls.Add(add);
             EventHandler reload = (s, e) => Grid.DataSource = new BindingList<AlarmEntity>(Alarms.GetAllAlarms().Result);
             reload(this, EventArgs.Empty);
             Alarms.AlarmsUpdated += reload;

@@ -228,8 +228,11 @@ namespace Garretor.User.UI.UserControls.UserManager
                 GlobalUserManager.Instance.Users = users.ToList();
                 GlobalUserManager.Instance.Save();
             };
-            Controls.Add(new DataGridView { Dock = DockStyle.Fill, DataSource = users, AllowUserToAddRows = true, AllowUserToDeleteRows = true });
+            var add = new Button { Text = "新增", Dock = DockStyle.Bottom };
+            add.Click += (s, e) => users.AddNew();
+            Controls.Add(new DataGridView { Dock = DockStyle.Fill, DataSource = users, AllowUserToAddRows = false, AllowUserToDeleteRows = true });
             Controls.Add(save);
+            Controls.Add(add);
         }
     }
 }
