@@ -74,6 +74,9 @@ namespace PLC.Control.Main
 
         private static string cultureLanguage = "zh-CN";
 
+        /// <summary>The UI thread's culture follows the language from the start.</summary>
+        static Language() => System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo(cultureLanguage);
+
         public static string CultureLanguage
         {
             get => cultureLanguage;
@@ -83,6 +86,7 @@ namespace PLC.Control.Main
                     return;
                 string old = cultureLanguage;
                 cultureLanguage = value;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo(value);
                 FormLanguageChange?.Invoke(old, value);
             }
         }

@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Garretor.Dispenser;
 using Garretor.Dispenser.Managers.EQPStatuses;
@@ -145,11 +147,16 @@ namespace Tests
             Assert.Equal(SystemColors.Control, menu.BackColor);
             Ui(() => BaseTheme.Theme = BaseTheme.ThemeType.Dark);
             Assert.Equal(Color.FromArgb(40, 40, 40), menu.BackColor);
+            void Weekday(string culture) => Until(() => Label("TimeStr").EndsWith(DateTime.Now.ToString("dddd", new CultureInfo(culture))), culture + " weekday");
+            Weekday(Language.CultureLanguage);
             foreach (var (culture, language, cycle) in new[] { ("en-US", "en_ww", "Cycle:"), ("ja-JP", "ja_jp", "サイクル:"), ("ko-KR", "en_ww", "주기:"), ("zh-CN", "zh_ww", "周期:") })
             {
-                Ui(() => Language.CultureLanguage = culture);
+                // Switched as on the UI thread itself: the test thread's culture does not flow into the call.
+                using (ExecutionContext.SuppressFlow())
+                    Ui(() => Language.CultureLanguage = culture);
                 Assert.Equal(language, GlobalInternationalizationManager.Language.CurrentLanguage);
                 Until(() => Label("ScanTimeStr").StartsWith(cycle), cycle);
+                Weekday(culture);
             }
         }
 
