@@ -323,10 +323,14 @@ namespace PLC.MainForm.Control
         /// </summary>
         public void AlarmListUpdate()
         {
-             // The list is cleared before the query result is read; if GetAllAlarms faults,
-             // T1.Result throws here and AlmList stays empty.
+             // A failed query is shown to the operator, as OnAlmOccur does, and AlmList is kept.
              _alarmManager.GetAllAlarms().ContinueWith(T1 =>
             {
+                if (T1.IsFaulted)
+                {
+                    System.Windows.Forms.MessageBox.Show(T1.Exception.ToString());
+                    return;
+                }
                 PLC.Data.PLC.Alm.AlmList.Clear();
                 var AlarmList = T1.Result;
                 for (int i = 0; i < AlarmList.Count; i++)

@@ -116,6 +116,10 @@ namespace PLC.MainForm.Control {
                 if (!exetool.LoadEXE(proApps[i], Page3))
                     proApps[i].Kill();
             }
+            // 只保留工具持有的进程对象，其余的释放句柄
+            foreach (var proApp in proApps)
+                if (proApp != exetool.proApp)
+                    proApp.Dispose();
         }
 
         private void MonitorForm_Paint(object sender, PaintEventArgs e) {
