@@ -221,28 +221,28 @@ namespace PLC.MainForm
 , "<로그인하지 않음>"
 , "<Chưa đăng nhập>"
         );
-        private  PLC.Control.Main.Language.Message User1Message = new PLC.Control.Main.Language.Message(
+        private  PLC.Control.Main.Language.Message LogoutMessage = new PLC.Control.Main.Language.Message(
         "用户将登出"
 , "user will log out"
 , "ユーザーがログインする"
 , "사용자가 로그아웃됨"
 , "Người dùng sẽ đăng xuất"
         );
-        private  PLC.Control.Main.Language.Message User2Message = new PLC.Control.Main.Language.Message(
+        private  PLC.Control.Main.Language.Message CardBindMessage = new PLC.Control.Main.Language.Message(
         "请把权限登录到管理员级别再进行卡号绑定"
 , "Please log in to the administrator level before binding the card number"
 , "管理者レベルに権限を登録してカード番号のバインドを行ってください"
 , "권한을 관리자 레벨에 로그인하고 카드 번호 바인딩을 진행하십시오"
 , "Vui lòng đăng nhập quyền vào cấp quản trị viên trước khi liên kết số thẻ"
         );
-        private  PLC.Control.Main.Language.Message UPHManagerMessage = new PLC.Control.Main.Language.Message(
+        private  PLC.Control.Main.Language.Message BatchUPHsClearMessage = new PLC.Control.Main.Language.Message(
         "确认要把当班产量清零?"
 , "Are you sure you want to reset the on duty output to zero?"
 , "当直生産量をゼロにすることを確認しますか？"
 , "당번 생산량을 제로로 해야 한다는 것을 확인합니까?"
 , "Xác nhận phải làm sạch sản lượng trực ban?"
         );
-        private  PLC.Control.Main.Language.Message UPHManager1Message = new PLC.Control.Main.Language.Message(
+        private  PLC.Control.Main.Language.Message ProcessUPHsClearMessage = new PLC.Control.Main.Language.Message(
         "确认要把累计产量清零?"
 , "Are you sure you want to reset the cumulative production to zero?"
 , "累計生産量をゼロにすることを確認しますか？"
@@ -538,7 +538,7 @@ namespace PLC.MainForm
         private void 用户登出ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             // Logout happens only on OK and is recorded as a manual logout of the current user.
-            if (PLC.Control.Main.Language.MessageBox_Show(this, User1Message, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.OK)
+            if (PLC.Control.Main.Language.MessageBox_Show(this, LogoutMessage, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.OK)
                 GlobalUserManager.Instance.UserLogout(LogoutStatusType.Manual, GlobalUserManager.Instance.CurrentUserInfo);
         }
 
@@ -557,7 +557,7 @@ namespace PLC.MainForm
             }
             else
             {
-                PLC.Control.Main.Language.MessageBox_Show(this, User2Message, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                PLC.Control.Main.Language.MessageBox_Show(this, CardBindMessage, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -670,23 +670,23 @@ namespace PLC.MainForm
 
 
 
-        private void plcNumShow1_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void 当班产量NumShow_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Only Operator or higher can clear the count. Lower roles' double-clicks are ignored.
             // The confirmation defaults to Yes.
             if (PLC.Data.PLC.User >= Data.PLC.UserClass.Operator)
             {
-                DialogResult dr = PLC.Control.Main.Language.MessageBox_Show(this, UPHManagerMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                DialogResult dr = PLC.Control.Main.Language.MessageBox_Show(this, BatchUPHsClearMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (dr == System.Windows.Forms.DialogResult.Yes)
                     _processUPHManager.BatchUPHsClear();
             }
         }
 
-        private void plcNumShow2_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void 累计产量NumShow_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             if (PLC.Data.PLC.User >= Data.PLC.UserClass.Operator)
             {
-                DialogResult dr = PLC.Control.Main.Language.MessageBox_Show(this, UPHManager1Message, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                DialogResult dr = PLC.Control.Main.Language.MessageBox_Show(this, ProcessUPHsClearMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (dr == System.Windows.Forms.DialogResult.Yes)
                     _processUPHManager.ProcessUPHsClear();
             }
