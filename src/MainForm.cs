@@ -661,7 +661,7 @@ namespace PLC.MainForm
         /// <summary>
         /// This applies resources only to the context menu.
         /// </summary>
-        public virtual void LanguageEx1()
+        public virtual void UserMenuLanguageEx()
         {
             System.Resources.ResourceManager manager = new System.Resources.ResourceManager(this.GetType().BaseType);
             PLC.Control.Main.Language.ApplyResouce(UserContextMenuStrip, manager);
@@ -699,7 +699,7 @@ namespace PLC.MainForm
 
             // The menu texts are reapplied each time the menu opens, so they follow the current
             // language.
-            LanguageEx1();
+            UserMenuLanguageEx();
         }
 
         private void MainPanel_Paint(object sender, PaintEventArgs e)
