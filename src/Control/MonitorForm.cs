@@ -42,7 +42,7 @@ namespace PLC.MainForm.Control {
         private void MonitorForm_Disposed(object sender, EventArgs e) {
             // 关闭当前控件时关闭容器内的exe
             if (exetool.proApp != null && !exetool.proApp.HasExited)
-                exetool.proApp?.Kill();
+                exetool.proApp.Kill();
         }
 
         private void InitializeComponent() {
@@ -124,7 +124,7 @@ namespace PLC.MainForm.Control {
 
         private void MonitorForm_Paint(object sender, PaintEventArgs e) {
             // Skip repainting the I/O view while its page is hidden.
-            if (Page1.Visible == true) {
+            if (Page1.Visible) {
                 ioControl1.Invalidate();
             }
         }
