@@ -193,9 +193,7 @@ namespace PLC.MainForm
         }
         #endregion IEQPCurrentStatusManager _EQPCurrentStatusManager
 
-
         #endregion Property
-
 
         /// <summary>
         /// The arguments are in a fixed order: Chinese, English, Japanese, Korean, Vietnamese.
@@ -354,10 +352,6 @@ namespace PLC.MainForm
             UserContextMenuStrip.ThemeChage();
         }
 
-
-
-
-
         #region Parent form timers
 
         private unsafe void Form1_TimerWork(object sender)
@@ -513,14 +507,6 @@ namespace PLC.MainForm
         #endregion
         #region User关联用户
 
-
-
-
-
-
-
-
-
         #region Other events
 
         private void 用户名称_DoubleClick(object sender, EventArgs e)
@@ -587,29 +573,9 @@ namespace PLC.MainForm
         }
         #endregion
 
-
         #endregion
 
         #region Event members
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
 
         /// <summary>
         /// Any logout drops the PLC user level to Guest, whichever user left.
@@ -657,7 +623,6 @@ namespace PLC.MainForm
             PLC.Control.Main.Language.ApplyResouce(this, manager);
         }
 
-
         /// <summary>
         /// This applies resources only to the context menu.
         /// </summary>
@@ -666,9 +631,6 @@ namespace PLC.MainForm
             System.Resources.ResourceManager manager = new System.Resources.ResourceManager(this.GetType().BaseType);
             PLC.Control.Main.Language.ApplyResouce(UserContextMenuStrip, manager);
         }
-
-
-
 
         private void 当班产量NumShow_MouseDoubleClick(object sender, MouseEventArgs e)
         {

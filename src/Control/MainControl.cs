@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Diagnostics;
 
-
 using PLC.Dispensing.Main.Camera;
 using PLC.Data;
 using PLC.Control;
@@ -221,14 +220,11 @@ namespace PLC.MainForm.Control
             AlarmListUpdate();
             PLC.Data.PLC.Alm.AlmOccur += OnAlmOccur;
 
-
-
             ucProductionReport = new UcProductionReport() { Dock = DockStyle.Fill };
             log1.Page4.Controls.Add(ucProductionReport);
 
             ucProcessData = new UcProcessData() { Dock = DockStyle.Fill };
             log1.Page5.Controls.Add(ucProcessData);
-
 
             ucLinkWait = new UcLinkWait() { Dock = DockStyle.Fill };
             log1.Page6.Controls.Add(ucLinkWait);
@@ -265,9 +261,6 @@ namespace PLC.MainForm.Control
                 Page15.Controls.Add(Cam);
 
             }
-
-
-
 
         }
 
@@ -386,11 +379,7 @@ namespace PLC.MainForm.Control
                 System.Windows.Forms.MessageBox.Show(ex.ToString());
             }
 
-
-
-
         }
-
 
         bool UcProduct_OnBeforeCreate(ProductInfo productInfo)
         {
@@ -414,7 +403,6 @@ namespace PLC.MainForm.Control
             }
 
         }
-
 
         bool UcProduct_OnBeforeLoad(ProductInfo productInfo)
         {
